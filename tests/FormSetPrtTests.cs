@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using SetPrt;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -52,11 +51,12 @@ namespace SetPrt.Tests
         string PortNumStatus { get { return Control<ToolStripStatusLabel>("toolStripStatusPortNum").Text; } }
         decimal PortNum { get { return Control<NumericUpDown>("numericUpDownPortNum").Value; } }
 
-        static string Stored(string key, string name)
+        static void AssertStored(string key, string type, string port)
         {
             using (RegistryKey k = Registry.CurrentUser.OpenSubKey(key))
             {
-                return (string)k.GetValue(name);
+                Assert.Equal(port, k.GetValue("DefaultPortNum"));
+                Assert.Equal(type, k.GetValue("DefaultPortType"));
             }
         }
 
@@ -78,11 +78,8 @@ namespace SetPrt.Tests
             Assert.Equal(1, PortNum);
             Assert.Equal(" Port Type = DS9490 USB", PortTypeStatus);
             Assert.Equal(" Port Number = 1", PortNumStatus);
-            foreach (string key in new[] { X64Key, BaseKey })
-            {
-                Assert.Equal("1", Stored(key, "DefaultPortNum"));
-                Assert.Equal("6", Stored(key, "DefaultPortType"));
-            }
+            AssertStored(X64Key, "6", "1");
+            AssertStored(BaseKey, "6", "1");
         }
 
         [Fact]
@@ -109,11 +106,8 @@ namespace SetPrt.Tests
 
             Click("buttonRegistryWrite");
 
-            foreach (string key in new[] { X64Key, BaseKey })
-            {
-                Assert.Equal("12", Stored(key, "DefaultPortNum"));
-                Assert.Equal("5", Stored(key, "DefaultPortType"));
-            }
+            AssertStored(X64Key, "5", "12");
+            AssertStored(BaseKey, "5", "12");
             Assert.Equal(" Port Type = DS9097U_DS948X Serial", PortTypeStatus);
             Assert.Equal(" Port Number = 12", PortNumStatus);
         }
@@ -136,8 +130,7 @@ namespace SetPrt.Tests
             Assert.Null(work.Result);
             Assert.Equal(new[] { 5 }.Concat(Enumerable.Range(6, 60)).Concat(new[] { 100 }), progress);
             Assert.Equal(100, Control<ProgressBar>("progressBarAutoDetect").Value);
-            Assert.Equal("1", Stored(X64Key, "DefaultPortNum"));
-            Assert.Equal("6", Stored(X64Key, "DefaultPortType"));
+            AssertStored(X64Key, "6", "1");
         }
 
         [Fact]
@@ -201,11 +194,8 @@ namespace SetPrt.Tests
 
             form.Show();
 
-            foreach (string key in new[] { X64Key, BaseKey })
-            {
-                Assert.Equal("1", Stored(key, "DefaultPortNum"));
-                Assert.Equal("6", Stored(key, "DefaultPortType"));
-            }
+            AssertStored(X64Key, "6", "1");
+            AssertStored(BaseKey, "6", "1");
         }
 
         [Fact]
