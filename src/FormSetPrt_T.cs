@@ -340,7 +340,7 @@ namespace SetPrt
                     if (key == null)
                     {
                         key = Registry.CurrentUser;
-                        key.CreateSubKey("Software\\Maxim Integrated Products\\1-Wire Drivers\\x64");
+                        key = key.CreateSubKey("Software\\Maxim Integrated Products\\1-Wire Drivers\\x64");
                     }
                     key.Close();
                     key = Registry.CurrentUser;
@@ -396,7 +396,7 @@ namespace SetPrt
                     if (key == null)
                     {
                         key = Registry.CurrentUser;
-                        key.CreateSubKey("Software\\Maxim Integrated Products\\1-Wire Drivers");
+                        key = key.CreateSubKey("Software\\Maxim Integrated Products\\1-Wire Drivers");
                     }
                     key.Close();
                     key = Registry.CurrentUser;
@@ -594,9 +594,9 @@ namespace SetPrt
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Result is null after Cancel or when nothing was accepted. In that case the current
-            // settings are left untouched.
-            if (e.Result != null)
+            // Result is null after Cancel or when nothing was accepted, and throws when the work
+            // failed. In those cases the current settings are left untouched.
+            if (e.Error == null && e.Result != null)
             {
                 BackgroundResults Results = (BackgroundResults)e.Result;
                 switch (Results.portType)

@@ -131,6 +131,17 @@ namespace SetPrt.Tests
             Assert.Equal(new[] { 5 }.Concat(Enumerable.Range(6, 60)).Concat(new[] { 100 }), progress);
             Assert.Equal(100, Control<ProgressBar>("progressBarAutoDetect").Value);
             AssertStored(X64Key, "6", "1");
+
+            // A failed sweep still shows its messages, resets the bar and frees the button.
+            Control<Button>("buttonAutoDetect").Enabled = false;
+            Timer closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Last().Close();
+            closer.Start();
+            Call("backgroundWorker_RunWorkerCompleted", worker, new RunWorkerCompletedEventArgs(null, new DllNotFoundException(), false));
+            closer.Stop();
+            Assert.False(form.IsDisposed);
+            Assert.Equal(0, Control<ProgressBar>("progressBarAutoDetect").Value);
+            Assert.True(Control<Button>("buttonAutoDetect").Enabled);
         }
 
         [Fact]
