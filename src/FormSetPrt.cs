@@ -301,11 +301,11 @@ namespace SetPrt
         private void FormSetPrt_Load(object sender, EventArgs e)
         {
             // Both values are filled by reference.
-            short retVal = 0;
+            short port_type = 0;
             short port_number = 0;
 
             TMEX tmex = new TMEX();
-            tmex.TMReadDefaultPort(ref port_number, ref retVal);
+            tmex.TMReadDefaultPort(ref port_number, ref port_type);
 
             try
             {
